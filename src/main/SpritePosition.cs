@@ -1,0 +1,14 @@
+using Microsoft.Xna.Framework;
+
+namespace Harvest_Moon
+{
+    class SpritePosition
+    {
+        public SpritePosition(){}
+        public Vector2 realPosition
+        {
+            get;
+            private set;
+        }
+    }
+}
