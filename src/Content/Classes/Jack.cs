@@ -87,9 +87,9 @@ namespace Harvest_Moon
         {
             KeyPressed(Keyboard.GetState());
                 //check if enough seconds are elapsed to draw the next image of the current set
-                if (oldSeconds + SPRITERATE <= gameTime.TotalRealTime.TotalSeconds)
+                if (oldSeconds + SPRITERATE <= gameTime.TotalGameTime.TotalSeconds)
                 {
-                    oldSeconds = gameTime.TotalRealTime.TotalSeconds;
+                    oldSeconds = gameTime.TotalGameTime.TotalSeconds;
                     //update sprite number
                     updateSpriteNumber();
                 }
