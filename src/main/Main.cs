@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
+using Harvest_Moon.TileMap;
 
 namespace Harvest_Moon
 {
@@ -35,6 +36,7 @@ namespace Harvest_Moon
             spriteBatch = new SpriteBatch(GraphicsDevice);
             Services.AddService(typeof(SpriteBatch), spriteBatch);
             Services.AddService(typeof(ContentLoader), contentLoader);
+            Components.Add(new Map(this, 25, 15));
             jack = new Jack(this);
             Components.Add(jack);
             base.Initialize();
