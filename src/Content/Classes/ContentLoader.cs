@@ -65,10 +65,6 @@ namespace Harvest_Moon
             loader[6][1] = contentManager.Load<Texture2D>("Jack/Blackout/2/BS23_Blackout2_2");
             loader[6][2] = contentManager.Load<Texture2D>("Jack/Blackout/2/BS26_Blackout2_3");
             loader[6][3] = contentManager.Load<Texture2D>("Jack/Blackout/2/BS29_Blackout2_4");
-            loader[6][0] = contentManager.Load<Texture2D>("Jack/Blackout/2/BS20_Blackout2_1");
-            loader[6][1] = contentManager.Load<Texture2D>("Jack/Blackout/2/BS23_Blackout2_2");
-            loader[6][2] = contentManager.Load<Texture2D>("Jack/Blackout/2/BS26_Blackout2_3");
-            loader[6][3] = contentManager.Load<Texture2D>("Jack/Blackout/2/BS29_Blackout2_4");
             loader[7][0] = contentManager.Load<Texture2D>("Jack/Blackout/3/BS03_Blackout3_1");
             loader[7][1] = contentManager.Load<Texture2D>("Jack/Blackout/3/BS06_Blackout3_2");
             loader[7][2] = contentManager.Load<Texture2D>("Jack/Blackout/3/BS09_Blackout3_3");
