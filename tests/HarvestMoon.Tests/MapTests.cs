@@ -40,7 +40,8 @@ namespace HarvestMoon.Tests
         public void TheMapCoversTheWindowBeneathJack()
         {
             GraphicsDevice device = fixture.Game.GraphicsDevice;
-            using RenderTarget2D target = new RenderTarget2D(device, 800, 480);
+            int width = GraphicsDeviceManager.DefaultBackBufferWidth, height = GraphicsDeviceManager.DefaultBackBufferHeight;
+            using RenderTarget2D target = new RenderTarget2D(device, width, height);
             device.SetRenderTarget(target);
             device.Clear(Color.CornflowerBlue);
             foreach (IDrawable component in fixture.Game.Components)
@@ -48,12 +49,12 @@ namespace HarvestMoon.Tests
                 component.Draw(new GameTime());
             }
             device.SetRenderTarget(null);
-            Color[] pixels = new Color[800 * 480];
+            Color[] pixels = new Color[width * height];
             target.GetData(pixels);
             Color tile = ColorOf(((ContentLoader)fixture.Game.Services.GetService(typeof(ContentLoader))).noTexture);
-            Assert.Equal(tile, pixels[40 + 30 * 800]);
-            Assert.Equal(tile, pixels[799 + 479 * 800]);
-            Assert.Equal(ColorOf(fixture.Game.Content.Load<Texture2D>("Jack/Stand/BS02_LookLeft")), pixels[8 + 12 * 800]);
+            Assert.Equal(tile, pixels[40 + 30 * width]);
+            Assert.Equal(tile, pixels[pixels.Length - 1]);
+            Assert.Equal(ColorOf(fixture.Game.Content.Load<Texture2D>("Jack/Stand/BS02_LookLeft")), pixels[8 + 12 * width]);
         }
     }
 }
